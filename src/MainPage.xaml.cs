@@ -181,5 +181,13 @@ namespace duanxinzhufu
         }
     }
 
-
+    #region 分类列表模型
+    public class Hubitem
+    {
+        public string ImageUri { get; set; }
+        public string Title { get; set; }
+        public string Message { get; set; }
+        public string tag { get; set; }
+    }
+    #endregion
 }
