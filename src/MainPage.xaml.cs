@@ -56,8 +56,7 @@ namespace duanxinzhufu
             if (fenlei == "新年") { fenlei = "xinnian"; }
             if (fenlei == "元旦") { fenlei = "yuandan"; }
             if (fenlei == "元宵") { fenlei = "yuanxiao"; }
-            string str1 = "/Detail.xaml?fenlei=" + fenlei;
-            this.NavigationService.Navigate(new Uri(str1, UriKind.Relative));
+            this.NavigationService.Navigate(new Uri("/Detail.xaml?fenlei=" + fenlei, UriKind.Relative));
         }
         // 重新定位轮换图
         private void image1_Tap(object sender, System.Windows.Input.GestureEventArgs e)
@@ -100,8 +99,7 @@ namespace duanxinzhufu
         #region 推荐
         private void tuijian_Tap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            string str1 = "/tuijian.xaml";
-            this.NavigationService.Navigate(new Uri(str1, UriKind.Relative));
+            this.NavigationService.Navigate(new Uri("/tuijian.xaml", UriKind.Relative));
         }
         private void pingfen_tap(object sender, System.Windows.Input.GestureEventArgs e)
         {
@@ -176,8 +174,7 @@ namespace duanxinzhufu
 
         private void About_tap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            string str1 = "/AboutUs.xaml";
-            this.NavigationService.Navigate(new Uri(str1, UriKind.Relative));
+            this.NavigationService.Navigate(new Uri("/AboutUs.xaml", UriKind.Relative));
         }
     }
 
