@@ -16,7 +16,7 @@ namespace duanxinzhufu
     public partial class MainPage : PhoneApplicationPage
     {
         public static string[] temparray;
-        public static int x = 5;
+        public static int pivot1LastIndex = 5;
       public  MainPage()
         {
             InitializeComponent();
@@ -63,14 +63,14 @@ namespace duanxinzhufu
         {
             pivot1.SelectedIndex = pivot1.SelectedIndex + 1;
 
-            x = pivot1.SelectedIndex;
+            pivot1LastIndex = pivot1.SelectedIndex;
         }
 
 
         #region 轮换广告图
         private void pivot1_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            if (x == 0)
+            if (pivot1LastIndex == 0)
             {
                 pivot1.SelectedIndex = 1;
             }
@@ -78,7 +78,7 @@ namespace duanxinzhufu
             {
                 pivot1.SelectedIndex = 0;
             }
-            x = pivot1.SelectedIndex;
+            pivot1LastIndex = pivot1.SelectedIndex;
         }
 
 
